@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using DesktopWallpaper;
+
+class Program
+{
+    // Example.exe FILE [STRING...]: saves the strings to FILE if any are given, then loads and prints FILE's strings.
+    static void Main(string[] args)
+    {
+        var bin = new StringBin();
+        var strings = new ArrayList(args);
+        strings.RemoveAt(0);
+        if (strings.Count > 0)
+            bin.StringToBinFile(args[0], strings);
+        bin.StringFromBinFile(args[0], strings);
+        foreach (string s in strings)
+            Console.WriteLine(s);
+    }
+}
