@@ -4,7 +4,7 @@ using DesktopWallpaper;
 
 class Program
 {
-    // Example.exe FILE [STRING...]: saves the strings to FILE if any are given, then loads and prints FILE's strings.
+    // Example.exe FILE [STRING...]: saves any STRINGs to FILE, then prints FILE's strings.
     static void Main(string[] args)
     {
         var bin = new StringBin();

@@ -23,9 +23,16 @@ namespace DesktopWallpaper
             FileStream fs = new FileStream(filename, FileMode.Create, FileAccess.Write);
             CryptoStream cs = new CryptoStream(fs, des.CreateEncryptor(), CryptoStreamMode.Write);
             BinaryWriter bw = new BinaryWriter(cs);
-            foreach (string s in strings)
-                bw.Write(s);
-            bw.Close();
+            try
+            {
+                foreach (string s in strings)
+                    bw.Write(s);
+                bw.Close();
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         public void StringFromBinFile(string filename, ArrayList strings)
@@ -46,6 +53,10 @@ namespace DesktopWallpaper
                 catch (EndOfStreamException)
                 {
                     br.Close();
+                }
+                finally
+                {
+                    fs.Close();
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.IO;
 using DesktopWallpaper;
@@ -11,6 +12,7 @@ public class StringBinTests
     [Fact]
     public void SaveWritesNoPlainText()
     {
+        Assert.ThrowsAny<Exception>(() => new StringBin().StringToBinFile(file, new ArrayList { 1 }));
         new StringBin().StringToBinFile(file, new ArrayList(Strings));
         string text = File.ReadAllText(file);
         Assert.DoesNotContain(Strings[0], text);
@@ -20,6 +22,8 @@ public class StringBinTests
     [Fact]
     public void LoadReplacesListWithSavedStrings()
     {
+        File.WriteAllBytes(file, new byte[8]);
+        Assert.ThrowsAny<Exception>(() => new StringBin().StringFromBinFile(file, new ArrayList()));
         new StringBin().StringToBinFile(file, new ArrayList(Strings));
         var list = new ArrayList { "old" };
         new StringBin().StringFromBinFile(file, list);
