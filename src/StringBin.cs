@@ -41,23 +41,21 @@ namespace DesktopWallpaper
             CryptoStream cs = new CryptoStream(fs, des.CreateDecryptor(), CryptoStreamMode.Read);
             BinaryReader br = new BinaryReader(cs);
             strings.Clear();
+            try
             {
-                try
+                while (true)
                 {
-                    while (true)
-                    {
-                        string s = br.ReadString();
-                        strings.Add(s);
-                    }
+                    string s = br.ReadString();
+                    strings.Add(s);
                 }
-                catch (EndOfStreamException)
-                {
-                    br.Close();
-                }
-                finally
-                {
-                    fs.Close();
-                }
+            }
+            catch (EndOfStreamException)
+            {
+                br.Close();
+            }
+            finally
+            {
+                fs.Close();
             }
         }
 
